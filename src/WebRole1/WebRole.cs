@@ -18,6 +18,7 @@ namespace WebRole1
             diagnosticMonitorConfiguration.DiagnosticInfrastructureLogs.ScheduledTransferLogLevelFilter = LogLevel.Verbose;
             diagnosticMonitorConfiguration.DiagnosticInfrastructureLogs.ScheduledTransferPeriod = TimeSpan.FromMinutes(5.0);
             DiagnosticMonitor.Start("DiagnosticsConnectionString", diagnosticMonitorConfiguration);
+            RoleEnvironment.Changing += RoleEnvironmentChanging;
             return base.OnStart();
         }
 
